@@ -1,0 +1,13 @@
+namespace ObviDor.Models
+{
+    public enum MenuItemType
+    {
+        Home,
+        LatestTips,
+        LiteracyByAge,
+        SixSkillsBySixYears,
+        ResourcesForCaregivers,
+        ResourcesInSpanish,
+        Notifications
+    }
+}

@@ -1,0 +1,7 @@
+namespace ObviDor.Services.Dialog
+{
+    public interface IDialogService
+    {
+        void ShowToast(string message);
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace ObviDor.Services.SchoolDistricts
+{
+    public interface ISchoolDistrictService
+    {
+        Task<List<string>> GetSchoolDistricts();
+    }
+}

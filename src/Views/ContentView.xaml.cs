@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace ObviDor.Views
+{
+    public partial class ContentView : ContentPage
+    {
+        public ContentView()
+        {
+            InitializeComponent();
+        }
+    }
+}
