@@ -18,6 +18,9 @@ namespace ObviDor.Host
 
         public App App { get; }
 
+        // The pages the user moves through: MainView's detail, or the first run's NavigationPage.
+        private NavigationPage Pages => (NavigationPage)(App.MainPage is FlyoutPage mainView ? mainView.Detail : App.MainPage);
+
         public Phone()
         {
             var platform = new PlatformServices();
@@ -37,15 +40,14 @@ namespace ObviDor.Host
         {
             _actions.Clear();
             var screen = new StringBuilder();
-            var main = App.MainPage;
-            var page = main is FlyoutPage mainView ? ((NavigationPage)mainView.Detail).CurrentPage : ((NavigationPage)main).CurrentPage;
+            var page = Pages.CurrentPage;
 
             screen.AppendLine("== " + page.Title);
             Print(page, screen);
-            if (main is FlyoutPage menuView)
+            if (App.MainPage is FlyoutPage mainView)
             {
                 screen.AppendLine("-- menu");
-                Print(menuView.Flyout, screen);
+                Print(mainView.Flyout, screen);
             }
             return screen.ToString();
         }
@@ -57,9 +59,8 @@ namespace ObviDor.Host
         {
             if (line == "back")
             {
-                var navigation = App.MainPage is FlyoutPage mainView ? mainView.Detail : App.MainPage;
-                if (navigation.Navigation.NavigationStack.Count > 1)
-                    navigation.Navigation.PopAsync();
+                if (Pages.Navigation.NavigationStack.Count > 1)
+                    Pages.PopAsync();
                 return;
             }
 
