@@ -39,6 +39,14 @@ namespace ObviDor.Tests
             _screen = _phone.Show();
         }
 
+        /// <summary>
+        /// The texts of the numbered items of one kind ("row", "switch off") in a part of the screen.
+        /// </summary>
+        private static string[] Items(string screen, string kind)
+        {
+            return screen.Split('\n').Where(row => row.Contains("] " + kind + ": ")).Select(row => row.Substring(row.IndexOf(':') + 2).Trim()).ToArray();
+        }
+
         private void SaveFirstRunSettings()
         {
             Tap("switch off: Oak Valley School District");
@@ -57,7 +65,7 @@ namespace ObviDor.Tests
         {
             Assert.StartsWith("== Notifications", _screen);
             Assert.Contains("Welcome to ObviDor!", _screen);
-            var districts = _screen.Split('\n').Where(row => row.Contains("] switch off: ")).Select(row => row.Substring(row.IndexOf(':') + 2).Trim());
+            var districts = Items(_screen, "switch off");
             Assert.Equal(new[] { "Cedar Hills School District", "Maple Grove School District", "Oak Valley School District", "Riverside School District" }, districts);
 
             SaveFirstRunSettings();
@@ -94,7 +102,7 @@ namespace ObviDor.Tests
 
             Assert.IsType<HomeView>(Detail.RootPage);
             Assert.Single(Detail.Navigation.NavigationStack);
-            var menu = _screen.Substring(_screen.IndexOf("-- menu")).Split('\n').Where(row => row.Contains("] row: ")).Select(row => row.Substring(row.IndexOf(':') + 2).Trim());
+            var menu = Items(_screen.Substring(_screen.IndexOf("-- menu")), "row");
             Assert.Equal(new[] { "Home", "The Latest Tips", "Literacy by Age", "6 Skills by 6 Years", "Resources for Caregivers", "Recursos en Español", "Notifications" }, menu);
         }
 
@@ -150,7 +158,7 @@ namespace ObviDor.Tests
             SaveFirstRunSettings();
             Tap("tile: 6 Skills by 6 Years");
 
-            var rows = _screen.Split('\n').TakeWhile(row => !row.StartsWith("-- menu")).Where(row => row.Contains("] row: ")).Select(row => row.Substring(row.IndexOf(':') + 2).Trim());
+            var rows = Items(_screen.Substring(0, _screen.IndexOf("-- menu")), "row");
             Assert.Equal(new[] { "Print Motivation", "Phonological Awareness", "Vocabulary", "Narrative Skills", "Print Awareness", "Letter Knowledge" }, rows);
         }
 
