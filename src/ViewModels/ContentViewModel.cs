@@ -3,6 +3,7 @@ using ObviDor.Services.Content;
 using ObviDor.ViewModels.Base;
 using Microsoft.AppCenter.Analytics;
 using System;
+using System.Net.Http;
 using System.Threading.Tasks;
 
 namespace ObviDor.ViewModels
@@ -44,9 +45,19 @@ namespace ObviDor.ViewModels
             // Each page is tracked under its own title, so renaming a page starts a new event
             // name.
             Analytics.TrackEvent(Title);
-            // IsBusy stays true until this fetch returns.
-            Html = await _pageContentService.GetPageHtml(item.Url);
-            IsBusy = false;
+            // IsBusy stays true until this fetch ends; a page that can't be fetched says so in a toast.
+            try
+            {
+                Html = await _pageContentService.GetPageHtml(item.Url);
+            }
+            catch (HttpRequestException)
+            {
+                DialogService.ShowToast("Cannot open this page");
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
     }
 }

@@ -2,9 +2,13 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using ObviDor.Helpers;
 using ObviDor.Host;
+using ObviDor.Models;
+using ObviDor.Services.Navigation;
 using ObviDor.ViewModels;
+using ObviDor.ViewModels.Base;
 using ObviDor.Views;
 using Xamarin.Forms;
 using Xunit;
@@ -150,6 +154,16 @@ namespace ObviDor.Tests
             Assert.Contains("web: " + SitePage(path), _screen);
             Assert.Contains("event: " + entry, _output.ToString());
             Assert.False(((ContentViewModel)Detail.CurrentPage.BindingContext).IsBusy);
+        }
+
+        [Fact]
+        public async Task PageTheSiteCannotServeClearsTheBusyIndicatorAndSaysSo()
+        {
+            SaveFirstRunSettings();
+            await ViewModelLocator.Resolve<INavigationService>().NavigateToAsync<ContentViewModel>(new ContentPageSource("Missing", "https://btr.example/missing/"));
+
+            Assert.False(((ContentViewModel)Detail.CurrentPage.BindingContext).IsBusy);
+            Assert.Contains("toast: Cannot open this page", _output.ToString());
         }
 
         [Fact]
